@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class _zShopMainMenuButton : MonoBehaviour {
+
+	public void ShopStart () {
+		// Build index: reordering scenes in Build Settings changes which scene this opens.
+		SceneManager.LoadScene (10);
+	}
+
+}
