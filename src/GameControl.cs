@@ -2220,3 +2220,168 @@ public class GameControl : MonoBehaviour {
 
 
 	}
+
+/// <summary>
+/// Field layout of pData.bps: coins, the game count, ad purchase, mode, unlock flags and the win
+/// and loss pair of each sport.
+/// </summary>
+[System.Serializable]
+class PlayerData
+{
+	public int playerCoins;
+	public int totalplayercoins;
+	public int secretint;
+	public int adsPurchase;
+	public int gameMode;
+	public int level12;
+	public int level13;
+	public int level14;
+	public int level15;
+	public int level16;
+	public int level17;
+	public int level18;
+	public int level19;
+	public int level20;
+	public int wins01;
+	public int losses01;
+	public int wins02;
+	public int losses02;
+	public int wins03;
+	public int losses03;
+	public int wins04;
+	public int losses04;
+	public int wins05;
+	public int losses05;
+	public int wins06;
+	public int losses06;
+	public int wins07;
+	public int losses07;
+	public int wins08;
+	public int losses08;
+	public int wins09;
+	public int losses09;
+	public int wins10;
+	public int losses10;
+}
+
+/// <summary>
+/// Field layout of pSkinData.bps: the chosen skin and the owned flags of each colour.
+/// </summary>
+[System.Serializable]
+class SkinData
+{
+	public int RedTexCount;
+	public int Rtex01;
+	public int Rtex02;
+	public int Rtex03;
+	public int Rtex04;
+	public int Rtex05;
+	public int Rtex06;
+	public int Rtex07;
+	public int Rtex08;
+	public int Rtex09;
+	public int Rtex10;
+	public int Rtex11;
+	public int Rtex12;
+	public int Rtex13;
+	public int Rtex14;
+	public int Rtex15;
+	public int Rtex16;
+	public int Rtex17;
+	public int Rtex18;
+	public int Rtex19;
+	public int Rtex20;
+	public int Rtex21;
+	public int Rtex22;
+	public int Rtex23;
+	public int Rtex24;
+	public int Rtex25;
+	public int Rtex26;
+	public int Rtex27;
+	public int Rtex28;
+	public int Rtex29;
+	public int Rtex30;
+	public int Rtex31;
+	public int Rtex32;
+	public int Rtex33;
+	public int Rtex34;
+	public int Rtex35;
+	public int Rtex36;
+	public int Rtex37;
+	public int Rtex38;
+	public int Rtex39;
+	public int Rtex40;
+	public int Rtex41;
+	public int Rtex42;
+	public int Rtex43;
+	public int Rtex44;
+	public int Rtex45;
+	public int Rtex46;
+	public int Rtex47;
+	public int Rtex48;
+	public int Rtex49;
+	public int Rtex50;
+	public int Rtex51;
+	public int Rtex52;
+	public int Rtex53;
+	public int Rtex54;
+	public int Rtex55;
+	public int Rtex56;
+	public int BlueTexCount;
+	public int Btex01;
+	public int Btex02;
+	public int Btex03;
+	public int Btex04;
+	public int Btex05;
+	public int Btex06;
+	public int Btex07;
+	public int Btex08;
+	public int Btex09;
+	public int Btex10;
+	public int Btex11;
+	public int Btex12;
+	public int Btex13;
+	public int Btex14;
+	public int Btex15;
+	public int Btex16;
+	public int Btex17;
+	public int Btex18;
+	public int Btex19;
+	public int Btex20;
+	public int Btex21;
+	public int Btex22;
+	public int Btex23;
+	public int Btex24;
+	public int Btex25;
+	public int Btex26;
+	public int Btex27;
+	public int Btex28;
+	public int Btex29;
+	public int Btex30;
+	public int Btex31;
+	public int Btex32;
+	public int Btex33;
+	public int Btex34;
+	public int Btex35;
+	public int Btex36;
+	public int Btex37;
+	public int Btex38;
+	public int Btex39;
+	public int Btex40;
+	public int Btex41;
+	public int Btex42;
+	public int Btex43;
+	public int Btex44;
+	public int Btex45;
+	public int Btex46;
+	public int Btex47;
+	public int Btex48;
+	public int Btex49;
+	public int Btex50;
+	public int Btex51;
+	public int Btex52;
+	public int Btex53;
+	public int Btex54;
+	public int Btex55;
+	public int Btex56;
+}

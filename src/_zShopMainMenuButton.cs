@@ -4,8 +4,8 @@ using UnityEngine.SceneManagement;
 public class _zShopMainMenuButton : MonoBehaviour {
 
 	public void ShopStart () {
-		// Build index: reordering scenes in Build Settings changes which scene this opens.
-		SceneManager.LoadScene (10);
+		// Build index 11, the skin shop: reordering scenes in Build Settings changes which scene this opens.
+		SceneManager.LoadScene (11);
 	}
 
 }

@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The engine's state is static: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// A player's session: a clean engine on its own save folder, started as the example starts,
+/// driven by the example's typed commands.
+/// </summary>
+public abstract class Play : IDisposable
+{
+    protected readonly string Saves = Directory.CreateTempSubdirectory("game-test").FullName;
+    readonly StringWriter output = new StringWriter();
+    readonly TextWriter console = Console.Out;
+
+    protected Play()
+    {
+        Console.SetOut(output);
+        Program.Start(Saves);
+    }
+
+    /// <summary>Runs the commands and returns what they printed.</summary>
+    protected string Run(params string[] lines)
+    {
+        int start = output.GetStringBuilder().Length;
+        foreach (string line in lines) Program.Execute(line);
+        return output.ToString().Substring(start);
+    }
+
+    /// <summary>Quits and starts the program again on the same save folder.</summary>
+    protected void Restart() => Program.Start(Saves);
+
+    protected static GameObject Obj(string name) => Engine.Objects.First(o => o.name == name);
+
+    protected static string Label(string name) => Obj(name).GetComponent<Text>().text;
+
+    protected static GameControl Control => GameControl.control;
+
+    public void Dispose()
+    {
+        Console.SetOut(console);
+        Engine.Reset();
+        Directory.Delete(Saves, true);
+    }
+}
