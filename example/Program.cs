@@ -77,6 +77,9 @@ public static class Program
             O("cloud", typeof(CloudLeft)),
             O("menuBall", typeof(MenuBall), typeof(Rigidbody)).Join("rb", "menuBall"),
         },
+        [11] = () => new[] { O("shop", typeof(_zShopStart)), O("figure", "P1", typeof(Renderer)) },
+        [12] = () => new[] { O("stats", typeof(_StatsPage)) },
+        [37] = () => new[] { O("shop", typeof(_zShopStartBlue)), O("figure", "P2", typeof(Renderer)) },
     };
 
     public static void Main(string[] args)

@@ -162,6 +162,8 @@ public class _zShopStart : MonoBehaviour {
 			// purchaseRtex has no ownership check of its own. It relies on this branch, which only
 			// runs while pressdone is false, meaning the shown skin is not owned.
 			purchaseRtex();
+			// SaveSkinData in purchaseRtex writes the skins; the coins are in pData.bps.
+			GameControl.control.Save();
 			// After a successful purchase this sets pressdone to true. The next select press then
 			// takes the owned-skin branch and returns to the menu instead of buying again.
 			displayRStore ();

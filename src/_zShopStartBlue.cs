@@ -124,6 +124,8 @@ public class _zShopStartBlue : MonoBehaviour {
 			SceneManager.LoadScene(0);
 		} else if (choose == true && pressdone == false) {
 			purchaseBtex();
+			// SaveSkinData in purchaseBtex writes the skins; the coins are in pData.bps.
+			GameControl.control.Save();
 			// The label is refreshed after the purchase attempt, so a successful buy turns the
 			// price label into "select" straight away.
 			displayBStore();
@@ -228,7 +230,7 @@ public class _zShopStartBlue : MonoBehaviour {
 			GameControl.control.displayBtex();
 		} else if (GameControl.control.BlueTexCount == 3 && GameControl.control.playerCoins< Btex03cost) {
 			AudioSource.PlayClipAtPoint (nobuysound, new Vector3 (0, 1, -17), 1f);
-			if(GameControl.control.secretint2 >= 30) {
+			if(GameControl.control.secretint2 < 30) {
 				GameControl.control.secretint2 ++;
 			} else {
 				GameControl.control.secretint2 = 0;

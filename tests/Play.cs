@@ -32,8 +32,13 @@ public abstract class Play : IDisposable
         return output.ToString().Substring(start);
     }
 
-    /// <summary>Quits and starts the program again on the same save folder.</summary>
-    protected void Restart() => Program.Start(Saves);
+    /// <summary>Quits and starts the program again on the same save folder; returns what it printed.</summary>
+    protected string Restart()
+    {
+        int start = output.GetStringBuilder().Length;
+        Program.Start(Saves);
+        return output.ToString().Substring(start);
+    }
 
     protected static GameObject Obj(string name) => Engine.Objects.First(o => o.name == name);
 
