@@ -30,6 +30,17 @@ public static class Program
         public Obj Join(string field, string objectName) { Joins[field] = objectName; return this; }
 
         public Obj Set<T>(Action<T> set) where T : Component { Sets.Add(go => set(go.GetComponent<T>())); return this; }
+
+        /// <summary>Inspector values for the scripts of this object that have these fields.</summary>
+        public Obj Let(params (string field, object value)[] values)
+        {
+            Sets.Add(go =>
+            {
+                foreach (MonoBehaviour script in go.Components.OfType<MonoBehaviour>())
+                    foreach ((string field, object value) in values) script.GetType().GetField(field)?.SetValue(script, value);
+            });
+            return this;
+        }
     }
 
     static Obj O(string path, params Type[] types) => new Obj { Path = path, Types = types };
@@ -77,10 +88,108 @@ public static class Program
             O("cloud", typeof(CloudLeft)),
             O("menuBall", typeof(MenuBall), typeof(Rigidbody)).Join("rb", "menuBall"),
         },
+        [1] = () => Soccer(typeof(ScoreSSoc1p), Eight),
+        [2] = () => Soccer(typeof(Score_Soc1p), Four),
+        [3] = () => Outlast(typeof(KoH_DeathScore1p)),
+        [4] = () => Boulders(typeof(BD_DeathScore1p)),
+        [5] = () => Basketball(typeof(Score_Basketball1p)),
+        [6] = () => Football(typeof(Score_Football1p)),
+        [7] = () => Hockey(typeof(Score_Hockey1p), Two),
+        [8] = () => Volleyball(typeof(Score_Volleyball1p)),
+        [9] = () => PitBall(typeof(PitballSlowdown1p)),
+        [10] = () => MoonBall(typeof(Score_MoonBall1p)),
         [11] = () => new[] { O("shop", typeof(_zShopStart)), O("figure", "P1", typeof(Renderer)) },
         [12] = () => new[] { O("stats", typeof(_StatsPage)) },
+        [13] = () => AdScene(typeof(PLAYADlevel13)),
         [37] = () => new[] { O("shop", typeof(_zShopStartBlue)), O("figure", "P2", typeof(Renderer)) },
     };
+
+    static readonly string[] Two = { "p1", "p2" };
+    static readonly string[] Four = { "p1", "p2", "p3", "p4" };
+    static readonly string[] Eight = { "p1", "p11", "p2", "p22", "p3", "p33", "p4", "p44" };
+
+    /// <summary>
+    /// A game scene: the referee, the jump and kick buttons it moves at the result, and the
+    /// players, tagged P1 to P4 by their number (p22 is a P2), each with a body and a renderer.
+    /// A helper of a player's name takes that player's place.
+    /// </summary>
+    static Obj[] Game(Obj referee, string[] players, string[] buttons, params Obj[] helpers) =>
+        new[] { referee }
+            .Concat(buttons.Select(b => O(b, typeof(RectTransform))))
+            .Concat(players.Where(p => helpers.All(h => h.Path != p)).Select(p => Player(p)))
+            .Concat(helpers).ToArray();
+
+    static Obj[] Game(Obj referee, string[] players, params Obj[] helpers) =>
+        Game(referee, players, new[] { "jumpButton", "kickButton" }, helpers);
+
+    static Obj Player(string name, params Type[] scripts) => Player(name, "P" + name[1], scripts);
+
+    static Obj Player(string name, string tag, params Type[] scripts) =>
+        O(name, tag, new[] { typeof(Rigidbody), typeof(Renderer) }.Concat(scripts).ToArray());
+
+    /// <summary>A referee that sits on the ball (or puck) and takes its own body.</summary>
+    static Obj Ball(string name, string tag, params Type[] types) =>
+        O(name, tag, types.Append(typeof(Rigidbody)).ToArray()).Join("rb", name);
+
+    /// <summary>An AI player: its script on its head steers it toward the ball and kicks with its foot.</summary>
+    static Obj Ai(string head, Type script, string foot) => Player(head, script)
+        .Join("thead", head).Join("head", head).Join("tfoot", foot).Join("foot", foot).Join("tball", "ball")
+        .Let(("push", 1f), ("pushback", 1f), ("speed", 1f), ("thrust", 1f), ("jumpmin", 1f), ("jumpmax", 2f));
+
+    static Obj[] Soccer(Type referee, string[] players)
+    {
+        string[] feet = players.Length == 4 ? new[] { "foot1", "foot2", "foot3", "foot4" } : new[] { "foot2", "foot4" };
+        Obj capped = O("speedCap", typeof(MaxVelocityPerson)).Set<MaxVelocityPerson>(m => m.maxVel = 10);
+        foreach ((string body, int i) in players.Concat(feet).Take(8).Select((b, i) => (b, i))) capped.Join("thing" + (i + 1), body);
+        return Game(Ball("ball", "SoccerBall", referee, typeof(MaxVelocity)).Join("thing", "ball").Set<MaxVelocity>(m => m.maxVel = 25), players,
+            feet.Select(f => f == "foot2" ? O(f, typeof(Rigidbody), typeof(AIKickDetect)).Join("foot", f).Set<AIKickDetect>(k => k.thrust = 1) : O(f, typeof(Rigidbody)))
+                .Append(capped)
+                .Append(Ai("p2", typeof(AISoccerFoot3), "foot2"))
+                .Append(Ai("p4", typeof(AISoccerFoot4), "foot4")).ToArray());
+    }
+
+    /// <summary>Outlast: the knock-out zone, a ball and two AI players; co-op tags the second player P1-2.</summary>
+    static Obj[] Outlast(Type referee, string player2 = "P2") => Game(O("zone", referee), Four,
+        Player("p2", player2), O("ball", typeof(Rigidbody)), O("foot3", typeof(Rigidbody)), O("foot4", typeof(Rigidbody)),
+        Ai("p3", typeof(AIOutlastFoot), "foot3"),
+        Ai("p4", typeof(AIOutlastFoot4), "foot4"));
+
+    static Obj[] Boulders(Type referee, string player2 = "P2") => Game(O("zone", referee), Four,
+        Player("p2", player2),
+        O("boulderLeft", "ball", typeof(Rigidbody), typeof(DodgeBallLeft)).Join("dodgeball", "boulderLeft")
+            .Set<DodgeBallLeft>(d => (d.powermin, d.powermax) = (1, 2)),
+        O("boulderRight", "ball", typeof(Rigidbody), typeof(DodgeBallRight)).Join("dodgeball", "boulderRight")
+            .Set<DodgeBallRight>(d => (d.powermin, d.powermax) = (1, 2)));
+
+    static Obj[] Basketball(Type referee) => Game(Ball("ball", "Untagged", referee), Four, O("hoop", typeof(BasketballSlowdown)));
+
+    static Obj[] Football(Type referee) => Game(Ball("ball", "Untagged", referee), Four);
+
+    static Obj[] Hockey(Type referee, string[] players) => Game(Ball("puck", "Untagged", referee), players, new[] { "jumpbutton", "kickbutton" },
+        Player("p2", typeof(AIHockey)).Join("tpuck", "puck").Join("tai", "p2").Join("ai", "p2")
+            .Set<AIHockey>(a => (a.push, a.pushback, a.pushup, a.pushdown) = (1, 1, 1, 1)));
+
+    static Obj[] Volleyball(Type referee) => Game(Ball("ball", "Untagged", referee), Four,
+        O("aiball", typeof(AIBallFloat)).Set<AIBallFloat>(a => a.smooth = 1),
+        O("position1").Set<Transform>(t => t.position = new Vector3(-4, 6, 0)),
+        O("position2").Set<Transform>(t => t.position = new Vector3(4, 6, 0)));
+
+    static Obj[] PitBall(Type referee) => Game(O("zone", referee).Let(("winscore", 10)), Four,
+        O("pit", typeof(PitBallPit)).Set<PitBallPit>(p => p.blast = 4000),
+        O("spawner", typeof(PitBallSpawnR)).Set<PitBallSpawnR>(s => s.hazardCount = 1),
+        O("pitball", "SoccerBall", typeof(Rigidbody), typeof(Renderer), typeof(PitBallBallChange)).Join("pitball", "pitball"));
+
+    static Obj[] MoonBall(Type referee) => Game(Ball("ball", "SoccerBall", referee), Eight,
+        O("bounce", typeof(MoonBallBounce)).Set<MoonBallBounce>(b => b.blast = 1000),
+        O("bounceBlue", typeof(MoonBallBounceBlue)).Set<MoonBallBounceBlue>(b => (b.blast, b.blastLeft) = (500, 200)),
+        O("bounceRed", typeof(MoonBallBounceRed)).Set<MoonBallBounceRed>(b => (b.blast, b.blastRight) = (500, 300)),
+        O("goal", typeof(MoonGoalMove)).Set<MoonGoalMove>(g =>
+        {
+            g.localWaypoints = new[] { new Vector3(-5, 0, 0), new Vector3(5, 0, 0) };
+            g.platformspeed = 2;
+        }));
+
+    static Obj[] AdScene(Type ad) => new[] { O("ad", ad), O("ad/readyscreen").Off(), O("ad/mainButtonsCanvas").Off() };
 
     public static void Main(string[] args)
     {
@@ -124,13 +233,15 @@ public static class Program
     /// <summary>
     /// Joins each unset public field of an engine object type to the scene's object of that name
     /// (or its component of the field's type); failing that, to a new blank object named after
-    /// the field, a child of the script's object, carrying that component. Assets get a named blank.
+    /// the field, a child of the script's object, carrying that component. Assets get a named blank,
+    /// and a string the engine's empty default.
     /// </summary>
     static void Wire(MonoBehaviour script, Dictionary<string, string> joins, Dictionary<string, GameObject> byName)
     {
         foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             Type type = field.FieldType;
+            if (type == typeof(string) && field.GetValue(script) == null) field.SetValue(script, "");
             if (!typeof(Object).IsAssignableFrom(type) || (Object)field.GetValue(script) != null) continue;
             string name = joins.TryGetValue(field.Name, out string joined) ? joined : field.Name;
             if (type != typeof(GameObject) && !typeof(Component).IsAssignableFrom(type))

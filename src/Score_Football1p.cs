@@ -322,7 +322,7 @@ void GameOver()
 		restart = true;
 		jumptext.text = "Restart";
 		kicktext.text = "Random";
-        _EveryplayUI.controlreplays.ReplayButtonsOff();
+        _EveryplayUI.controlreplays.ReplayButtonsOn();
         
 	}
 

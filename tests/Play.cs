@@ -40,6 +40,21 @@ public abstract class Play : IDisposable
         return output.ToString().Substring(start);
     }
 
+    /// <summary>From the menu, with every sport unlocked: walks the carousel to the slot in the mode and selects it.</summary>
+    protected void Select(int slot, int mode = 0)
+    {
+        for (int level = 12; level <= 20; level++) typeof(GameControl).GetField("level" + level).SetValue(Control, 1);
+        Control.gameMode = mode;
+        for (int i = 1; i < slot; i++) Run("click _SportSelect2.Next");
+        Run("wait 0.04", "click _SportSelect2.SelectTrue", "wait 0.1");
+    }
+
+    /// <summary>Runs the lines, each one or more commands split by ';', and returns what they printed.</summary>
+    protected string Plays(params string[] lines) => string.Concat(lines.Select(l => Run(l.Split(';'))));
+
+    /// <summary>The lines, count times over.</summary>
+    protected static string[] Times(int count, params string[] lines) => Enumerable.Repeat(lines, count).SelectMany(l => l).ToArray();
+
     protected static GameObject Obj(string name) => Engine.Objects.First(o => o.name == name);
 
     protected static string Label(string name) => Obj(name).GetComponent<Text>().text;

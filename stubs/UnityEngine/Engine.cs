@@ -139,7 +139,16 @@ namespace UnityEngine
             }
         }
 
+        static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+
         static MethodInfo Find(Type type, string name, int parameters)
+        {
+            if (!methods.TryGetValue((type, name, parameters), out MethodInfo method))
+                methods[(type, name, parameters)] = method = Lookup(type, name, parameters);
+            return method;
+        }
+
+        static MethodInfo Lookup(Type type, string name, int parameters)
         {
             for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
             {
