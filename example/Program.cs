@@ -101,6 +101,17 @@ public static class Program
         [11] = () => new[] { O("shop", typeof(_zShopStart)), O("figure", "P1", typeof(Renderer)) },
         [12] = () => new[] { O("stats", typeof(_StatsPage)) },
         [13] = () => AdScene(typeof(PLAYADlevel13)),
+        [14] = () => Soccer(typeof(Score_SSoc2pVS), Eight),
+        [15] = () => Soccer(typeof(Score_Soc2pVS), Four),
+        [16] = () => Outlast(typeof(Score_OutL2pVS)),
+        [17] = () => Boulders(typeof(Score_BouD2pVS)),
+        [18] = () => Basketball(typeof(Score_Bask2pVS)),
+        [19] = () => Football(typeof(Score_Foot2pVS)),
+        [20] = () => Hockey(typeof(Score_Hock2pVS), Two),
+        [21] = () => Volleyball(typeof(Score_VolB2pVS)),
+        [22] = () => PitBall(typeof(Score_PitB2pVS)),
+        [23] = () => MoonBall(typeof(Score_Moon2pVS)),
+        [24] = () => AdScene(typeof(PLAYADlevel24)),
         [37] = () => new[] { O("shop", typeof(_zShopStartBlue)), O("figure", "P2", typeof(Renderer)) },
     };
 

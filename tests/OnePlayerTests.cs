@@ -23,22 +23,8 @@ public class OnePlayerTests : Play
 
     [Theory]
     [MemberData(nameof(Sports))]
-    public void SportPlaysToItsResult(int scene, string[] contacts, string result, int coins, string counter)
-    {
-        Control.playerCoins = 1;
-        Select(scene);
-        Assert.Equal(scene, Engine.SceneIndex);
-        Plays(contacts);
-
-        Assert.Equal(result, Label("WinText"));
-        Assert.Equal("+ " + coins, Label("CoinsEarnedText"));
-        Assert.Equal(1 + coins, Control.playerCoins);
-        Assert.Equal((1 + coins).ToString(), Label("coinsMenuText"));
-        Assert.Equal(1, (int)typeof(GameControl).GetField(counter).GetValue(Control));
-        Assert.True(Obj("replayButtons").activeSelf);
-        Restart();
-        Assert.Equal((1 + coins, 1), (Control.playerCoins, (int)typeof(GameControl).GetField(counter).GetValue(Control)));
-    }
+    public void SportPlaysToItsResult(int scene, string[] contacts, string result, int coins, string counter) =>
+        PlaysToResult(0, scene, scene, contacts, result, coins, counter);
 
     [Fact]
     public void ScoreLabelsCountAndTheMatchEndsOnce()

@@ -52,6 +52,33 @@ public abstract class Play : IDisposable
     /// <summary>Runs the lines, each one or more commands split by ';', and returns what they printed.</summary>
     protected string Plays(params string[] lines) => string.Concat(lines.Select(l => Run(l.Split(';'))));
 
+    /// <summary>
+    /// Selects the slot in the mode with both players' skins chosen, plays the contacts, and
+    /// checks the result: the text, the coins paid, the counter raised, the save, the game's
+    /// code, the skins and the replay buttons.
+    /// </summary>
+    protected void PlaysToResult(int mode, int slot, int scene, string[] contacts, string result, int coins, string counter)
+    {
+        Control.playerCoins = 1;
+        Control.RedTexCount = 2;
+        Control.BlueTexCount = 3;
+        Select(slot, mode);
+        Assert.Equal((scene, scene), (Engine.SceneIndex, Control.currentGame));
+        Assert.Equal("Rtex02mat", Obj("p1").GetComponent<Renderer>().material.name);
+        Assert.All(Engine.Objects.Where(o => o.tag == "P2"), p2 => Assert.Equal("Btex03mat", p2.GetComponent<Renderer>().material.name));
+        Plays(contacts);
+
+        Assert.Equal(result, Label("WinText"));
+        Assert.Equal("+ " + coins, Label("CoinsEarnedText"));
+        Assert.Equal(1 + coins, Control.playerCoins);
+        Assert.Equal((1 + coins).ToString(), Label("coinsMenuText"));
+        Assert.True(Obj("replayButtons").activeSelf);
+        int Counter() => counter == null ? 1 : (int)typeof(GameControl).GetField(counter).GetValue(Control);
+        Assert.Equal(1, Counter());
+        Restart();
+        Assert.Equal((1 + coins, 1), (Control.playerCoins, Counter()));
+    }
+
     /// <summary>The lines, count times over.</summary>
     protected static string[] Times(int count, params string[] lines) => Enumerable.Repeat(lines, count).SelectMany(l => l).ToArray();
 
