@@ -112,6 +112,17 @@ public static class Program
         [22] = () => PitBall(typeof(Score_PitB2pVS)),
         [23] = () => MoonBall(typeof(Score_Moon2pVS)),
         [24] = () => AdScene(typeof(PLAYADlevel24)),
+        [25] = () => Soccer(typeof(Score_SSoc2pCO), Eight),
+        [26] = () => Soccer(typeof(Score_Soc2pCo), Four),
+        [27] = () => Outlast(typeof(Score_OutL2pCO), "P1-2"),
+        [28] = () => Boulders(typeof(Score_BouD2pCO), "P1-2"),
+        [29] = () => Basketball(typeof(Score_Bask2pCO)),
+        [30] = () => Football(typeof(Score_Foot2pCO)),
+        [31] = () => Hockey(typeof(Score_Hock2pCO), Four),
+        [32] = () => Volleyball(typeof(Score_VolB2pCO)),
+        [33] = () => PitBall(typeof(Score_PitB2pCO)),
+        [34] = () => MoonBall(typeof(Score_Moon2pCO)),
+        [35] = () => AdScene(typeof(PLAYADlevel35)),
         [37] = () => new[] { O("shop", typeof(_zShopStartBlue)), O("figure", "P2", typeof(Renderer)) },
     };
 
