@@ -90,8 +90,8 @@ public abstract class Play : IDisposable
 
     public void Dispose()
     {
-        Console.SetOut(console);
         Engine.Reset();
+        Console.SetOut(console);
         Directory.Delete(Saves, true);
     }
 }

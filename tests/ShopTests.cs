@@ -113,8 +113,10 @@ public class ShopTests : Play
         Assert.Equal((1, 5, 1, 9), (Control.Rtex05, Control.RedTexCount, Control.Btex09, Control.BlueTexCount));
         Run("wait 0.5");
         Assert.Equal("2-P Co Op", Label("modeText"));
-        Run("load 11");
-        Assert.Equal(("BLOCK PARTY", "Rtex05mat"), (Label("texturetext"), Skin));
+        Control.secretint = 0;
+        Run("click _SportSelect2.SelectTrue", "wait 0.1");
+        Assert.Equal(25, Engine.SceneIndex);
+        Assert.Equal(("Rtex05mat", "Btex09mat"), (Obj("p1").GetComponent<Renderer>().material.name, Obj("p2").GetComponent<Renderer>().material.name));
     }
 
     [Fact]
