@@ -40,13 +40,8 @@ namespace UnityEngine
             if (go != null) go.persistent = true;
         }
 
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            GameObject source = original as GameObject ?? (original as Component).gameObject;
-            GameObject copy = Engine.Copy(source, position, rotation);
-            if (original is GameObject) return copy as T;
-            return copy.components[source.components.IndexOf(original as Component)] as T;
-        }
+        public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation) =>
+            Engine.Copy(original, position, rotation);
     }
 
     public class GameObject : Object
@@ -66,7 +61,8 @@ namespace UnityEngine
             Engine.Register(this);
         }
 
-        public Transform transform => components.OfType<Transform>().First();
+        // The first component is always the Transform (or the RectTransform that replaced it).
+        public Transform transform => (Transform)components[0];
 
         public bool activeSelf => active;
 

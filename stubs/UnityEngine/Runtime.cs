@@ -15,7 +15,7 @@ namespace UnityEngine
         public static float deltaTime => Engine.FrameSeconds * timeScale;
     }
 
-    public enum KeyCode { A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z, Space, Escape, Return }
+    public enum KeyCode { A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z }
 
     public static class Input
     {
