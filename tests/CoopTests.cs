@@ -57,7 +57,7 @@ public class CoopTests : Play
     {
         Control.maxGames = 100;
         Select(2, 2);
-        Control.level13 = Control.level14 = Control.level15 = Control.level16 = Control.level17 = Control.level18 = Control.level19 = Control.level20 = 0;
+        OnlyUnlocked(12);
         Plays(Times(5, Red));
         Run("click Score_Soc2pCo.RandomGame", "wait 0.5");
 
@@ -78,7 +78,7 @@ public class CoopTests : Play
         Run("click PLAYADlevel35.RestartCurrentGame", "wait 0.1");
         Assert.Equal(29, Engine.SceneIndex);
 
-        Control.level12 = Control.level13 = Control.level14 = Control.level15 = Control.level16 = Control.level17 = Control.level18 = Control.level19 = Control.level20 = 0;
+        OnlyUnlocked();
         Run("load 35", "click PLAYADlevel35.Random", "wait 0.1");
         Assert.Equal(25, Engine.SceneIndex);
     }

@@ -87,7 +87,7 @@ public class OnePlayerTests : Play
     {
         Control.maxGames = 100;
         Select(4);
-        Control.level12 = Control.level13 = Control.level15 = Control.level16 = Control.level17 = Control.level18 = Control.level19 = Control.level20 = 0;
+        OnlyUnlocked(14);
         Plays("touch zone p2", "touch zone p3", "touch zone p4; wait 0.1", "click BD_DeathScore1p.RandomGame; wait 1");
 
         Assert.Contains(Engine.SceneIndex, new[] { 1, 4 });

@@ -25,25 +25,28 @@ public abstract class Play : IDisposable
     }
 
     /// <summary>Runs the commands and returns what they printed.</summary>
-    protected string Run(params string[] lines)
+    protected string Run(params string[] lines) => Printed(() => { foreach (string line in lines) Program.Execute(line); });
+
+    /// <summary>Quits and starts the program again on the same save folder; returns what it printed.</summary>
+    protected string Restart() => Printed(() => Program.Start(Saves));
+
+    string Printed(Action act)
     {
         int start = output.GetStringBuilder().Length;
-        foreach (string line in lines) Program.Execute(line);
+        act();
         return output.ToString().Substring(start);
     }
 
-    /// <summary>Quits and starts the program again on the same save folder; returns what it printed.</summary>
-    protected string Restart()
+    /// <summary>Leaves unlocked only these sports, by their flags level12 to level20.</summary>
+    protected static void OnlyUnlocked(params int[] levels)
     {
-        int start = output.GetStringBuilder().Length;
-        Program.Start(Saves);
-        return output.ToString().Substring(start);
+        for (int level = 12; level <= 20; level++) typeof(GameControl).GetField("level" + level).SetValue(Control, levels.Contains(level) ? 1 : 0);
     }
 
     /// <summary>From the menu, with every sport unlocked: walks the carousel to the slot in the mode and selects it.</summary>
     protected void Select(int slot, int mode = 0)
     {
-        for (int level = 12; level <= 20; level++) typeof(GameControl).GetField("level" + level).SetValue(Control, 1);
+        OnlyUnlocked(Enumerable.Range(12, 9).ToArray());
         Control.gameMode = mode;
         for (int i = 1; i < slot; i++) Run("click _SportSelect2.Next");
         Run("wait 0.04", "click _SportSelect2.SelectTrue", "wait 0.1");

@@ -46,7 +46,7 @@ public class VersusTests : Play
     {
         Control.maxGames = 100;
         Select(6, 1);
-        Control.level12 = Control.level13 = Control.level14 = Control.level15 = Control.level17 = Control.level18 = Control.level19 = Control.level20 = 0;
+        OnlyUnlocked(16);
         Plays(Times(4, Blue));
         Run("click Score_Foot2pVS.RandomGame", "wait 0.5");
 
@@ -67,7 +67,7 @@ public class VersusTests : Play
         Run("click PLAYADlevel24.RestartCurrentGame", "wait 0.1");
         Assert.Equal(23, Engine.SceneIndex);
 
-        Control.level12 = Control.level13 = Control.level14 = Control.level15 = Control.level16 = Control.level17 = Control.level18 = Control.level19 = Control.level20 = 0;
+        OnlyUnlocked();
         Run("load 24", "click PLAYADlevel24.Random", "wait 0.1");
         Assert.Equal(14, Engine.SceneIndex);
     }
