@@ -58,7 +58,8 @@ public static class Program
             O("replays", typeof(_EveryplayUI)),
             O("replays/replayButtons").Off(),
             O("MasterControl", typeof(MasterControl)),
-            O("carousel", typeof(_SportSelect2)),
+            // The carousel turns itself: its script's spinner is its own object.
+            O("carousel", typeof(_SportSelect2)).Join("spinner", "carousel").Let(("rotspeed", 5f)),
             O("carousel/ImgSuperSoc", typeof(SpriteRenderer)),
             O("carousel/ImgOutlast", typeof(SpriteRenderer)),
             O("carousel/ImgBoulder", typeof(SpriteRenderer)),
@@ -69,7 +70,6 @@ public static class Program
             O("carousel/ImgPit", typeof(SpriteRenderer)),
             O("carousel/ImgMoon", typeof(SpriteRenderer)),
             O("carousel/modeImage", typeof(Image)),
-            O("carousel/spinner"),
             O("shopButton", typeof(_zShopMainMenuButton)),
             O("rewardedVideo", typeof(RewardedVideoAdTest)).Join("musicSourceGO", "music"),
             O("music", typeof(AudioSource), typeof(DontDestroy), typeof(CheckMusicToggle)).Join("audioObj", "music"),
@@ -198,7 +198,7 @@ public static class Program
 
     static Obj[] PitBall(Type referee) => Game(O("zone", referee).Let(("winscore", 10)), Four,
         O("pit", typeof(PitBallPit)).Set<PitBallPit>(p => p.blast = 4000),
-        O("spawner", typeof(PitBallSpawnR)).Set<PitBallSpawnR>(s => s.hazardCount = 1),
+        O("spawner", typeof(PitBallSpawnR)).Set<PitBallSpawnR>(s => (s.hazardCount, s.spawnWait, s.waveWait) = (1, 3, 0)),
         O("pitball", "SoccerBall", typeof(Rigidbody), typeof(Renderer), typeof(PitBallBallChange)).Join("pitball", "pitball"));
 
     static Obj[] MoonBall(Type referee) => Game(Ball("ball", "SoccerBall", referee), Eight,
@@ -224,7 +224,7 @@ public static class Program
     public static void Start(string saveFolder)
     {
         Engine.Reset();
-        Application.persistentDataPath = saveFolder;
+        Application.persistentDataPath = Directory.CreateDirectory(saveFolder).FullName;
         Engine.SceneBuilder = Build;
         SceneManager.LoadScene(0);
         Engine.Frame();

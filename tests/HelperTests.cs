@@ -92,8 +92,10 @@ public class HelperTests : Play
         Assert.Equal(4000 * Time.deltaTime, Body("p1").velocity.y, 3);
         Assert.Equal(100 * Time.deltaTime, Body("pitball").velocity.y, 3);
 
-        Run("wait 0.5");
-        Assert.True(Engine.Objects.Count(o => o.name == "pitball(Clone)") > 3);
+        Run("wait 2");
+        Assert.Single(Engine.Objects, o => o.name == "pitball(Clone)");
+        Run("wait 1");
+        Assert.Equal(2, Engine.Objects.Count(o => o.name == "pitball(Clone)"));
         Run("hit pitball(Clone) p2");
         GameObject copy = Obj("pitball(Clone)");
         Assert.Equal(("ballP2", "matp2"), (copy.tag, copy.GetComponent<Renderer>().material.name));

@@ -26,6 +26,10 @@ public class MenuTests : Play
     {
         string[] prompts = { "Purchase for 25 coins?", "Purchase for 35 coins?", "Purchase for 20 coins?", "Purchase for 40 coins?",
             "Purchase for 50 coins?", "Purchase for 45 coins?", "Purchase for 30 coins?", "Purchase for 60 coins?", "Purchase for 80 coins?", "", "" };
+        Run("click _SportSelect2.Next", "wait 3");
+        Assert.Equal("(0, 0.28, 0, 0.96)", Obj("carousel").transform.rotation.ToString());
+        Run("click _SportSelect2.Previous", "wait 3");
+        Assert.Equal("(0, 0, 0, 1)", Obj("carousel").transform.rotation.ToString());
         foreach (string prompt in prompts)
         {
             Run("click _SportSelect2.Next", "wait 0.02");
@@ -124,6 +128,9 @@ public class MenuTests : Play
     [Fact]
     public void RewardedVideoPaysThirtyFiveCoins()
     {
+        // The start makes a save folder that is not there yet.
+        Directory.Delete(Saves);
+        Restart();
         Run("wait 0.1", "click RewardedVideoAdTest.ShowRewardedVideo");
 
         Assert.Equal(35, Control.playerCoins);

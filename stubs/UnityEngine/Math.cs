@@ -107,7 +107,7 @@ namespace UnityEngine
         }
 
         public override string ToString() =>
-            string.Format(CultureInfo.InvariantCulture, "({0:0.###}, {1:0.###}, {2:0.###}, {3:0.###})", x, y, z, w);
+            string.Format(CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##}, {2:0.##}, {3:0.##})", x, y, z, w);
     }
 
     public static class Mathf
