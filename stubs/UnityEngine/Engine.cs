@@ -20,6 +20,7 @@ namespace UnityEngine
 
         public static int FrameCount { get; private set; }
 
+        // Only live objects: Destroy takes a GameObject out of this list.
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<MonoBehaviour> pendingAwake = new List<MonoBehaviour>();
         static readonly List<Scheduled> invokes = new List<Scheduled>();
@@ -31,7 +32,7 @@ namespace UnityEngine
 
         class Routine { public MonoBehaviour owner; public IEnumerator body; public float due; public int frame; }
 
-        public static IEnumerable<GameObject> Objects => objects.Where(o => !o.destroyed).ToList();
+        public static IEnumerable<GameObject> Objects => objects.ToList();
 
         /// <summary>Destroys everything and puts time back to zero.</summary>
         public static void Reset()
@@ -120,7 +121,7 @@ namespace UnityEngine
         static bool Live(MonoBehaviour m) => !m.destroyed && m.started && m.enabled && m.gameObject.activeInHierarchy;
 
         static List<MonoBehaviour> Scripts() =>
-            objects.Where(o => !o.destroyed).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+            objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 
         /// <summary>Calls a script's message by name, public or private; an exception is printed and play goes on.</summary>
         public static void Send(MonoBehaviour target, string message, params object[] args)
@@ -217,7 +218,7 @@ namespace UnityEngine
             if (target is null || target.destroyed) return;
             if (target is GameObject go)
             {
-                foreach (GameObject child in objects.Where(o => !o.destroyed && o.transform.parent == go.transform).ToList()) Destroy(child);
+                foreach (GameObject child in objects.Where(o => o.transform.parent == go.transform).ToList()) Destroy(child);
                 foreach (MonoBehaviour m in go.components.OfType<MonoBehaviour>()) if (m.awoken) Send(m, "OnDestroy");
                 foreach (Component c in go.components) c.destroyed = true;
                 go.destroyed = true;
