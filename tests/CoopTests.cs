@@ -5,8 +5,6 @@ using Xunit;
 
 public class CoopTests : Play
 {
-    const string Red = "touch ball PointR; wait 2", Blue = "touch ball PointL; wait 2";
-
     public static IEnumerable<object[]> Sports => new[]
     {
         new object[] { 1, Times(5, Red), "You WIN!", 10, "wins01" },

@@ -5,20 +5,18 @@ using Xunit;
 
 public class OnePlayerTests : Play
 {
-    const string Goal = "touch ball PointR; wait 2", Against = "touch ball PointL; wait 2";
-
     public static IEnumerable<object[]> Sports => new[]
     {
-        new object[] { 1, Times(5, Goal), "You WIN!", 10, "wins01" },
-        new object[] { 2, Times(2, Goal).Concat(Times(5, Against)).ToArray(), "BLUE WINS!", 2, "losses02" },
+        new object[] { 1, Times(5, Red), "You WIN!", 10, "wins01" },
+        new object[] { 2, Times(2, Red).Concat(Times(5, Blue)).ToArray(), "BLUE WINS!", 2, "losses02" },
         new object[] { 3, new[] { "touch zone p1", "touch zone p3", "touch zone p4; wait 0.1" }, "Blue Wins!", 1, "losses03" },
         new object[] { 4, new[] { "touch zone p2", "touch zone p3", "touch zone p4; wait 0.1" }, "You Win!", 3, "wins04" },
-        new object[] { 5, Times(3, Goal), "You WIN!", 6, "wins05" },
-        new object[] { 6, Times(3, Goal).Append("touch ball NoGoalR").ToArray(), "You WIN!", 11, "wins06" },
+        new object[] { 5, Times(3, Red), "You WIN!", 6, "wins05" },
+        new object[] { 6, Times(3, Red).Append("touch ball NoGoalR").ToArray(), "You WIN!", 11, "wins06" },
         new object[] { 7, Times(3, "touch puck PointL; wait 2"), "BLUE WINS!", 0, "losses07" },
-        new object[] { 8, Times(5, Goal), "You WIN!", 10, "wins08" },
+        new object[] { 8, Times(5, Red), "You WIN!", 10, "wins08" },
         new object[] { 9, Times(10, "hit pitball p1; touch zone pitball"), "You WIN!", 20, "wins09" },
-        new object[] { 10, Times(3, Goal), "You WIN!", 10, "wins10" },
+        new object[] { 10, Times(3, Red), "You WIN!", 10, "wins10" },
     };
 
     [Theory]
@@ -30,10 +28,10 @@ public class OnePlayerTests : Play
     public void ScoreLabelsCountAndTheMatchEndsOnce()
     {
         Select(2);
-        Plays(Goal, Goal, Against);
+        Plays(Red, Red, Blue);
         Assert.Equal(("Red: 2", "Blue: 1", ""), (Label("RedScore"), Label("BlueScore"), Label("WinText")));
-        Plays(Times(3, Goal));
-        Plays(Goal, Against);
+        Plays(Times(3, Red));
+        Plays(Red, Blue);
         Assert.Equal(("Red: 5", "Blue: 1", 10), (Label("RedScore"), Label("BlueScore"), Control.playerCoins));
     }
 
@@ -62,7 +60,7 @@ public class OnePlayerTests : Play
     public void RestartAndRandomWaitForTheResult()
     {
         Select(5);
-        Plays(Goal, "click Score_Basketball1p.RestartGame; click Score_Basketball1p.RandomGame; wait 0.5");
+        Plays(Red, "click Score_Basketball1p.RestartGame; click Score_Basketball1p.RandomGame; wait 0.5");
         Assert.Equal((5, "Red: 1"), (Engine.SceneIndex, Label("RedScore")));
     }
 
@@ -72,12 +70,12 @@ public class OnePlayerTests : Play
         Control.maxGames = 6;
         Control.maxGamesMinusOne = 5;
         Select(8);
-        Plays(Times(5, Goal));
+        Plays(Times(5, Red));
         Run("click Score_Volleyball1p.RestartGame", "wait 0.1");
         Assert.Equal((8, 6), (Engine.SceneIndex, Control.secretint));
         Assert.False(Obj("replayButtons").activeSelf);
 
-        Plays(Times(5, Goal));
+        Plays(Times(5, Red));
         Run("click Score_Volleyball1p.RestartGame", "wait 0.1");
         Assert.Equal(13, Engine.SceneIndex);
     }

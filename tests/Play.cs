@@ -14,6 +14,9 @@ using Xunit;
 /// </summary>
 public abstract class Play : IDisposable
 {
+    /// <summary>A red goal and a blue goal, each followed by the slow-motion pause.</summary>
+    protected const string Red = "touch ball PointR; wait 2", Blue = "touch ball PointL; wait 2";
+
     protected readonly string Saves = Directory.CreateTempSubdirectory("game-test").FullName;
     readonly StringWriter output = new StringWriter();
     readonly TextWriter console = Console.Out;

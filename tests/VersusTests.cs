@@ -5,8 +5,6 @@ using Xunit;
 
 public class VersusTests : Play
 {
-    const string Red = "touch ball PointR; wait 2", Blue = "touch ball PointL; wait 2";
-
     public static IEnumerable<object[]> Sports => new[]
     {
         new object[] { 1, Times(5, Blue), "BLUE WINS!", 5, null },
