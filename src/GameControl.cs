@@ -859,7 +859,7 @@ public class GameControl : MonoBehaviour {
 				return typeof(SkinData);
 			}
 			// Any other type name makes Deserialize throw a SerializationException. Load and
-			// LoadSkinData do not catch it, so it propagates out of Start.
+			// LoadSkinData catch it and keep their fields, as for a missing file.
 			throw new SerializationException ("Unexpected type in save data: " + typeName);
 		}
 	}
@@ -900,8 +900,8 @@ public class GameControl : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// Both loads only overwrite fields when their file exists. On a first run the Inspector
-		// values stay in place.
+		// Both loads only overwrite fields when their file exists and reads. On a first run the
+		// Inspector values stay in place.
 		Load ();
 		LoadSkinData ();
 		// Called after both loads so it runs against the values read from disk rather than the
@@ -1900,10 +1900,17 @@ public class GameControl : MonoBehaviour {
 			// be built from the file.
 			bf.Binder = new SaveDataBinder ();
 			FileStream file = File.Open (Application.persistentDataPath + "/pData.bps", FileMode.Open);
-			// The cast requires the file to hold PlayerData. A pSkinData file renamed to this path
-			// would pass the binder but fail here with an InvalidCastException.
-			PlayerData data = (PlayerData)bf.Deserialize (file);
-			file.Close ();
+			PlayerData data;
+			try {
+				// The cast requires the file to hold PlayerData. A pSkinData file renamed to this path
+				// would pass the binder but fail here with an InvalidCastException.
+				data = (PlayerData)bf.Deserialize (file);
+			} catch (SerializationException) {
+				// A damaged or cut-short file is read as a missing one: every field keeps its value.
+				return;
+			} finally {
+				file.Close ();
+			}
 
 			// Copies the fields back one by one. The assignments match the ones in Save, so the
 			// two lists must be kept in step.
@@ -2091,10 +2098,17 @@ public class GameControl : MonoBehaviour {
 			// The binder is set before Deserialize, under the same rule as Load.
 			bf.Binder = new SaveDataBinder ();
 			FileStream file = File.Open (Application.persistentDataPath + "/pSkinData.bps", FileMode.Open);
-			// The cast requires the file to hold SkinData. A PlayerData stream at this path passes
-			// the binder but throws here.
-			SkinData skindata = (SkinData)bf.Deserialize (file);
-			file.Close ();
+			SkinData skindata;
+			try {
+				// The cast requires the file to hold SkinData. A PlayerData stream at this path passes
+				// the binder but throws here.
+				skindata = (SkinData)bf.Deserialize (file);
+			} catch (SerializationException) {
+				// Read as a missing file, under the same rule as Load.
+				return;
+			} finally {
+				file.Close ();
+			}
 
 			// The restored index is not checked against 0 to 56. A value outside that range leaves
 			// pieces unskinned in displayRtex, and the same applies to BlueTexCount in

@@ -50,10 +50,11 @@ public class _MainMenuCamera : MonoBehaviour {
             else
             {
                 // Each frame covers a fixed share of the remaining distance. With moveSpeed 4 at
-                // 60 fps, that is about 6.7%.
+                // 60 fps, that is about 6.7%. Rotation runs with time from the start pose, as in
+                // the other glides.
                 float FracJourney = moveSpeed * Time.deltaTime;
                 cam01.transform.position = Vector3.Lerp(cam01.transform.position, teirMenuPos, FracJourney);
-                cam01.transform.rotation = Quaternion.Slerp(teirPlayersRot, teirMenuRot, FracJourney);
+                cam01.transform.rotation = Quaternion.Slerp(teirPlayersRot, teirMenuRot, moveTimer / moveSeconds);
             }
         }
 

@@ -164,7 +164,9 @@ public class MenuTests : Play
     public void CameraGlidesBetweenStationsAndTheMenuMoves()
     {
         Transform cam = Obj("cam01").transform;
-        Run("key Q", "wait 2.1");
+        Run("key Q", "wait 0.8");
+        Assert.InRange(cam.rotation.x, Quaternion.Euler(4, 0, 0).x, Quaternion.Euler(6, 0, 0).x);
+        Run("wait 1.3");
         Assert.Equal(new Vector3(0, 1, -17), cam.position);
         Run("key W", "wait 1");
         Assert.NotEqual(new Vector3(0, 1, -17), cam.position);

@@ -136,8 +136,30 @@ public class ShopTests : Play
             new BinaryFormatter().Serialize(file, new System.Collections.Generic.List<int> { 500 });
 #pragma warning restore SYSLIB0011
 
-        Assert.Contains("SerializationException: Unexpected type in save data", Restart());
+        Assert.DoesNotContain("Exception", Restart());
         Assert.Equal(0, Control.playerCoins);
+    }
+
+    [Fact]
+    public void DamagedSavesStartFreshAndAreWrittenAgain()
+    {
+        Control.playerCoins = 40;
+        Control.Save();
+        Control.RedTexCount = 5;
+        Control.SaveSkinData();
+        foreach (string name in new[] { "pData.bps", "pSkinData.bps" })
+        {
+            string path = Path.Combine(Saves, name);
+            File.WriteAllBytes(path, File.ReadAllBytes(path)[..100]);
+        }
+
+        Assert.DoesNotContain("Exception", Restart());
+        Assert.Equal((0, 0), (Control.playerCoins, Control.RedTexCount));
+        Control.playerCoins = 9;
+        Control.Save();
+        Control.SaveSkinData();
+        Restart();
+        Assert.Equal(9, Control.playerCoins);
     }
 
     [Fact]
