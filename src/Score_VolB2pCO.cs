@@ -256,7 +256,7 @@ public class Score_VolB2pCO : MonoBehaviour
         p4.velocity = Vector3.zero;
         p4.angularVelocity = Vector3.zero;
 
-        p4.transform.position = new Vector3(6f, 3.05f, 0f);
+        p4.transform.position = new Vector3(6f, 2.05f, 0f);
         p4.transform.rotation = Quaternion.identity;
 
         Time.timeScale = 1.3f;
