@@ -52,7 +52,7 @@ public class BD_DeathScore1p : MonoBehaviour {
 
 		// Adds 2 to the counter that RestartGame compares against maxGames.
 		GameControl.control.secretint += 2;
-		GameControl.control.currentGame = 4; // this breadboard game
+		GameControl.control.currentGame = 4; // this Boulder Dodge game
 
 		// Delayed half a second after load before recording starts.
 		Invoke ("StartReplayRecord", 0.5f);
