@@ -22,7 +22,7 @@ public class PitBallBallChange : MonoBehaviour {
         push = Random.Range (powermin, powermax);
         Vector3 pitBallPush = new Vector3 (1,0,0);
         // The push is in the ball's local +x, so it depends on how the ball is rotated.
-        pitball.AddRelativeForce (pitBallPush * push * Time.deltaTime, ForceMode.Impulse);;
+        pitball.AddRelativeForce (pitBallPush * push * Time.deltaTime, ForceMode.Impulse);
 	}
 		
 	// Update is called once per frame
